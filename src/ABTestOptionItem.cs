@@ -1,0 +1,42 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ABTestOptionItem : MonoBehaviour
+{
+	[SerializeField]
+	private Image m_background;
+
+	[SerializeField]
+	private Text m_text;
+
+	private string m_code;
+	private System.Action< string > m_selectedAction;
+
+	public void Initialise( string code, System.Action< string > selectedAction )
+	{
+		m_code = code;
+		m_selectedAction = selectedAction;
+
+		m_text.text = m_code;
+	}
+
+	public void OnSelected()
+	{
+		// The callback must be set by Initialise first; otherwise this throws a
+		// NullReferenceException.
+		m_selectedAction.Invoke ( m_code );
+		// Selecting this option does not deselect the others, so the callback's owner has to call
+		// Deselect on them.
+		Select ();
+	}
+
+	public void Deselect()
+	{
+		m_background.color = Color.white;
+	}
+
+	public void Select()
+	{
+		m_background.color = Color.green;
+	}
+}
