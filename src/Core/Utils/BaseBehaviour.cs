@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace Core.Utils
+{
+	public class BaseBehaviour : MonoBehaviour
+	{
+		protected virtual void Awake()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class HookDive : MonoBehaviour
+{
+	public Rigidbody2D GetRigidBody()
+	{
+		return GetComponent<Rigidbody2D> ();
+	}
+}

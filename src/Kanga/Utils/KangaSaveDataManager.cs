@@ -1,0 +1,8 @@
+using Core.Utils;
+
+namespace Kanga.Utils
+{
+	public class KangaSaveDataManager : SaveDataManager
+	{
+	}
+}
