@@ -34,9 +34,8 @@ SavedCharacter saved = Scene.SavedCharacter ();
 Rigidbody2D body = saved.GetComponent<Rigidbody2D> ();
 saved.AttachToHook ( Scene.Hook (), diver );
 Console.WriteLine ( $"Rescue: hanging from the hook at {saved.transform.localPosition}, kinematic: {body.isKinematic}" );
-GameObject savedObject = saved.gameObject;
 saved.Saved ();
-Console.WriteLine ( $"Rescue: unlocked: {SaveDataManager.GetBool ( BucketGameplay.UNLOCKED_CHARACTER_, "diver", false )}, equipped: {SaveDataManager.GetString ( BucketGameplay.EQUIPPED_CHARACTER, "none" )}, flung off at {body.velocity}, destroyed: {savedObject == null}" );
+Console.WriteLine ( $"Rescue: unlocked: {SaveDataManager.GetBool ( BucketGameplay.UNLOCKED_CHARACTER_, "diver", false )}, equipped: {SaveDataManager.GetString ( BucketGameplay.EQUIPPED_CHARACTER, "none" )}, flung off at {body.velocity}, destroyed: {saved.gameObject == null}" );
 
 ABTestOptionItem rowA = Scene.OptionRow (), rowB = Scene.OptionRow ();
 rowA.Initialise ( "A", code => rowB.Deselect () );

@@ -52,14 +52,13 @@ public class ComponentTests : SceneTest
 		GameEvents.OnCharacterSaved += character => savedEvent = character;
 		StringWriter log = new StringWriter ();
 		Console.SetOut ( log );
-		GameObject savedObject = saved.gameObject;
 		saved.Saved ();
 		Assert.True ( SaveDataManager.GetBool ( BucketGameplay.UNLOCKED_CHARACTER_, "diver", false ) );
 		Assert.Equal ( "diver", SaveDataManager.GetString ( BucketGameplay.EQUIPPED_CHARACTER, "" ) );
 		Assert.Equal ( "character_unlocked character_id=diver", log.ToString ().Trim () );
 		Assert.False ( saved.GetComponent<BoxCollider2D> ().enabled || hinge.enabled );
 		Assert.Equal ( ( 0, diver ), ( counted, savedEvent ) );
-		Assert.True ( savedObject == null );
+		Assert.True ( saved.gameObject == null );
 	}
 
 	[Fact]
