@@ -49,6 +49,7 @@ public class BucketGameplay : BucketBase
 		// Every key this bucket stores must be registered here, or it is not routed to this
 		// bucket.
 		keyBucketDict.Add ( BucketGameplay.FISH_CAUGHT, this );
+		keyBucketDict.Add ( BucketGameplay.FISH_CAUGHT_COUNT, this );
 		keyBucketDict.Add ( BucketGameplay.FISH_CAUGHT_RAINBOW, this );
 		keyBucketDict.Add ( BucketGameplay.FISH_CAUGHT_NEW, this );
 		keyBucketDict.Add ( BucketGameplay.FISH_NEW, this );

@@ -19,6 +19,7 @@ public class FishDataTests : SceneTest
 		Assert.True ( SaveDataManager.GetBool ( BucketGameplay.FISH_CAUGHT_NEW, "pike", false ) );
 		Assert.True ( SaveDataManager.GetBool ( BucketGameplay.FISH_NEW, "prehistoric_lake", false ) );
 		Assert.Equal ( 1, SaveDataManager.GetInt ( BucketGameplay.TROPHY_ROOM_REWARD_COLLECTED, "pike", 0 ) );
+		Assert.Contains ( "fish_caught_count", File.ReadAllText ( Path.Combine ( m_folder, "Gameplay.json" ) ) );
 		Assert.Equal ( 1, SaveDataManager.GetInt ( BucketGameplay.FISH_CAUGHT_COUNT, 0 ) );
 		Assert.Equal ( "fish_caught count=1 total=2 world_id=prehistoric_lake", log.ToString ().Trim () );
 
