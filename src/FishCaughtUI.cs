@@ -27,12 +27,10 @@ public class FishCaughtUI : MonoBehaviour {
 
     public void OnFishCaught(int catchCount, bool isFull) {
         // Counts down remaining fish; goes negative if catchCount exceeds max.
-        int value = m_maxCount - catchCount;
-        m_textCount.text = value.ToString();
+        m_textCount.text = (m_maxCount - catchCount).ToString();
         // Float cast avoids integer division; e.g. 3 of 10 gives 0.3, not 0. If Config was never
         // called, max is 0 and this yields infinity or NaN.
-        float fillValue = (float)catchCount / (float)m_maxCount;
-        m_fillImage.fillAmount = fillValue;
+        m_fillImage.fillAmount = (float)catchCount / m_maxCount;
         m_fishHeads.SetActive(isFull);
     }
 
