@@ -59,8 +59,7 @@ public class SavedCharacter : MonoBehaviour
 
 		GameEvents.SendFinishedCountingFishEvent ( 0 );
 
-		CharacterManager charMan = MonoSingleton<CharacterManager>.Instance;
-		charMan.CharacterSaved(m_character);                        
+		MonoSingleton<CharacterManager>.Instance.CharacterSaved(m_character);
 
 		GameEvents.SendCharacterSavedEvent( m_character );
 
